@@ -289,7 +289,7 @@ namespace UnityEngine {
 				body.transform.position.x += body.velocity.x * deltaTime;
 				body.transform.position.y += body.velocity.y * deltaTime;
 				var box = body.GetComponent<Collider2D> ();
-				var ground = Colliders ().FirstOrDefault (c => box != null && !c.isTrigger && c.GetComponent<Rigidbody2D> () == null && box.Meets (c, false));
+				var ground = box == null ? null : Colliders ().FirstOrDefault (c => !c.isTrigger && c.GetComponent<Rigidbody2D> () == null && box.Meets (c, false));
 				if (ground != null && body.velocity.y < 0) {
 					body.transform.position.y = ground.transform.position.y + (ground.size.y + box.size.y) / 2;
 					body.velocity.y = 0;

@@ -88,11 +88,8 @@ namespace UnityEngine {
 		}
 
 		public void SendMessage (string methodName, object value = null) {
-			foreach (var behaviour in components.OfType<MonoBehaviour> ().ToList ()) {
-				var method = behaviour.GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				if (method != null)
-					method.Invoke (behaviour, method.GetParameters ().Length == 0 ? null : new[] { value });
-			}
+			foreach (var behaviour in components.OfType<MonoBehaviour> ().ToList ())
+				behaviour.Call (methodName, value);
 		}
 	}
 
@@ -124,8 +121,9 @@ namespace UnityEngine {
 			Engine.Resume (routine);
 		}
 
-		internal void Call (string methodName) {
-			GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke (this, null);
+		internal void Call (string methodName, object value = null) {
+			var method = GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			method?.Invoke (this, method.GetParameters ().Length == 0 ? null : new[] { value });
 		}
 	}
 
@@ -162,10 +160,6 @@ namespace UnityEngine {
 
 		public void SetBool (string name, bool value) {
 			bools[name] = value;
-		}
-
-		public bool GetBool (string name) {
-			return bools.TryGetValue (name, out bool value) && value;
 		}
 	}
 

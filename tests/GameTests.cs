@@ -63,7 +63,7 @@ public class GameTests {
 		play.AddComponent<start> ().play = play;
 		Engine.Frame ();
 		play.SendMessage ("OnMouseDown");
-		Assert.True (play.GetComponent<Animator> ().GetBool ("go"));
+		Assert.True (play.GetComponent<Animator> ().bools["go"]);
 		Run (1.4f);
 		Assert.Equal (0, Application.loadedLevel);
 		Run (0.2f);
@@ -97,12 +97,12 @@ public class GameTests {
 		Engine.Press (KeyCode.RightArrow);
 		Run (0.2f);
 		Assert.Equal ((7, 4), (body.velocity.x, background.velocity.x));
-		Assert.True (player.GetComponent<Animator> ().GetBool ("run"));
+		Assert.True (player.GetComponent<Animator> ().bools["run"]);
 		Assert.Equal (player.transform.position.x + 4.2f, player.maincam.transform.position.x, 4);
 		Engine.Release (KeyCode.RightArrow);
 		Engine.Frame ();
 		Assert.Equal ((0, 0), (body.velocity.x, background.velocity.x));
-		Assert.False (player.GetComponent<Animator> ().GetBool ("run"));
+		Assert.False (player.GetComponent<Animator> ().bools["run"]);
 	}
 
 	[Fact]
@@ -120,11 +120,11 @@ public class GameTests {
 		Engine.Frame ();
 		Assert.True (player.flap.isPlaying);
 		Assert.Equal (vy - 9.81f * Engine.deltaTime, body.velocity.y, 4);
-		Assert.True (player.GetComponent<Animator> ().GetBool ("run"));
+		Assert.True (player.GetComponent<Animator> ().bools["run"]);
 		RunUntil (() => body.velocity.y == 0);
 		Engine.Frame ();
 		Assert.Equal (0, player.transform.position.y);
-		Assert.False (player.GetComponent<Animator> ().GetBool ("run"));
+		Assert.False (player.GetComponent<Animator> ().bools["run"]);
 	}
 
 	[Fact]
